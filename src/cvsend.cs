@@ -483,9 +483,12 @@ namespace cvSender
                 OleDbDataReader aziendeReader = aziendeCommand.ExecuteReader();
                 try
                 {
-                    // Only the company list is rebuilt on each run; it is a snapshot, so the
-                    // reader can be closed before any mail is sent.
+                    // The company list and the sent and not-sent lists are rebuilt on each run;
+                    // the company list is a snapshot, so the reader can be closed before any mail
+                    // is sent.
                     alCompanies.Clear();
+                    alSent.Clear();
+                    alNotSent.Clear();
                     while (aziendeReader.Read())
                     {
                         alCompanies.Add(new aCompany(aziendeReader["idAzienda"].ToString(), aziendeReader["IndirizzoPostaElettronica"].ToString(), aziendeReader["LetteraPresentazione"].ToString()));
@@ -555,7 +558,7 @@ namespace cvSender
         {
             clLog Log = new clLog();
 
-            Log.writeLog(@"errorlog\err.txt", "Email: " + email + "\t\t Errore: " + errore, true);
+            Log.writeLog(Path.Combine("errorlog", "err.txt"), "Email: " + email + "\t\t Errore: " + errore, true);
         }
 
         private void UpdateSend(OleDbConnection MyConn, String id)
@@ -609,7 +612,7 @@ namespace cvSender
             }
 
             // controlla che esistano gli allegati
-            if (System.IO.File.Exists(@"attachments\" + filename) == true)
+            if (System.IO.File.Exists(Path.Combine("attachments", filename)) == true)
             {
                 String oggetto = tbSubject.Text;
                 String messaggio = "";
