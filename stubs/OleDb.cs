@@ -96,7 +96,8 @@ namespace System.Data.OleDb
 
         public OleDbDataReader ExecuteReader()
         {
-            return new OleDbDataReader(Build().ExecuteReader());
+            SqliteCommand cmd = Build();
+            return new OleDbDataReader(cmd, cmd.ExecuteReader());
         }
 
         public int ExecuteNonQuery()
@@ -108,10 +109,12 @@ namespace System.Data.OleDb
 
     public class OleDbDataReader
     {
+        private SqliteCommand m_command;
         private SqliteDataReader m_reader;
 
-        internal OleDbDataReader(SqliteDataReader reader)
+        internal OleDbDataReader(SqliteCommand command, SqliteDataReader reader)
         {
+            m_command = command;
             m_reader = reader;
         }
 
@@ -128,6 +131,7 @@ namespace System.Data.OleDb
         public void Close()
         {
             m_reader.Close();
+            m_command.Dispose();
         }
     }
 }

@@ -61,7 +61,8 @@ namespace cvSender.Tests
             using (SqliteConnection c = new SqliteConnection("Data Source=" + Path.Combine(Dir, "data", "data.mdb")))
             {
                 c.Open();
-                new SqliteCommand(sql, c).ExecuteNonQuery();
+                using (SqliteCommand cmd = new SqliteCommand(sql, c))
+                    cmd.ExecuteNonQuery();
             }
         }
 
@@ -70,7 +71,8 @@ namespace cvSender.Tests
             using (SqliteConnection c = new SqliteConnection("Data Source=" + Path.Combine(Dir, "data", "data.mdb")))
             {
                 c.Open();
-                return Convert.ToString(new SqliteCommand(sql, c).ExecuteScalar());
+                using (SqliteCommand cmd = new SqliteCommand(sql, c))
+                    return Convert.ToString(cmd.ExecuteScalar());
             }
         }
 
@@ -97,6 +99,10 @@ namespace cvSender.Tests
             m_timer.Dispose();
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 f.Dispose();
+            // Mono's libgdiplus can crash when the finalizer frees fonts while a window is at work:
+            // the windows' garbage is finalized here, while none is.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             Environment.CurrentDirectory = m_old;
             Directory.Delete(Dir, true);
         }
@@ -109,51 +115,55 @@ namespace cvSender.Tests
     public sealed class SmtpServer : IDisposable
     {
         private readonly TcpListener m_listener = new TcpListener(IPAddress.Loopback, 25);
+        private readonly Thread m_thread;
+        private volatile bool m_stop;
         public readonly List<string> Messages = new List<string>();
 
         public SmtpServer()
         {
             m_listener.Start();
-            new Thread(Serve) { IsBackground = true }.Start();
+            m_thread = new Thread(Serve) { IsBackground = true };
+            m_thread.Start();
         }
 
         private void Serve()
         {
-            try
+            // Polled, so that the listener is never closed under a blocked Accept.
+            while (!m_stop)
             {
-                while (true)
+                if (!m_listener.Pending())
                 {
-                    using (TcpClient client = m_listener.AcceptTcpClient())
-                    {
-                        StreamReader r = new StreamReader(client.GetStream());
-                        StreamWriter w = new StreamWriter(client.GetStream()) { AutoFlush = true, NewLine = "\r\n" };
-                        w.WriteLine("220 localhost");
-                        string line;
-                        while ((line = r.ReadLine()) != null && !line.StartsWith("QUIT"))
-                        {
-                            if (line.StartsWith("DATA"))
-                            {
-                                w.WriteLine("354 go on");
-                                StringBuilder data = new StringBuilder();
-                                while ((line = r.ReadLine()) != ".")
-                                    data.Append(line).Append('\n');
-                                lock (Messages)
-                                    Messages.Add(data.ToString());
-                            }
-                            w.WriteLine("250 ok");
-                        }
-                        w.WriteLine("221 bye");
-                    }
+                    Thread.Sleep(10);
+                    continue;
                 }
-            }
-            catch (Exception)
-            {
-                // The listener was stopped.
+                using (TcpClient client = m_listener.AcceptTcpClient())
+                {
+                    StreamReader r = new StreamReader(client.GetStream());
+                    StreamWriter w = new StreamWriter(client.GetStream()) { AutoFlush = true, NewLine = "\r\n" };
+                    w.WriteLine("220 localhost");
+                    string line;
+                    while ((line = r.ReadLine()) != null && !line.StartsWith("QUIT"))
+                    {
+                        if (line.StartsWith("DATA"))
+                        {
+                            w.WriteLine("354 go on");
+                            StringBuilder data = new StringBuilder();
+                            while ((line = r.ReadLine()) != ".")
+                                data.Append(line).Append('\n');
+                            lock (Messages)
+                                Messages.Add(data.ToString());
+                        }
+                        w.WriteLine("250 ok");
+                    }
+                    w.WriteLine("221 bye");
+                }
             }
         }
 
         public void Dispose()
         {
+            m_stop = true;
+            m_thread.Join();
             m_listener.Stop();
         }
     }
