@@ -106,8 +106,8 @@ namespace cvSender
             Int32 errors = new Int32();
             Int32 good = new Int32();
 
-            // The out values are set to zero before SendCV does anything, so they are defined even
-            // if the query fails early.
+            // If the connection or the company query fails, SendCV throws and neither summary is
+            // shown.
             this.SendCV(out errors, out good);
 
             if (errors > 0)
@@ -523,14 +523,13 @@ namespace cvSender
                     }
                     catch (Exception ex)
                     {
-                        // If logging itself fails, the company is neither added to alNotSent nor
-                        // counted in SendErrors, so the totals can add up to fewer than
-                        // alCompanies.Count.
+                        // The company is listed and counted as not sent even if logging itself
+                        // fails.
+                        alNotSent.Add(o.email);
+                        SendErrors += 1;
                         try
                         {
                             LogSendErrors(o.id, o.email, ex.Message);  // scrive l'errore nel file di log
-                            alNotSent.Add(o.email);
-                            SendErrors += 1;
                         }
                         catch
                         {
@@ -540,9 +539,11 @@ namespace cvSender
                 }
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                System.Windows.Forms.MessageBox.Show(ex.Message, "Error !", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                // A failed connection or company query goes to the caller, which shows it, so no
+                // summary or report follows it.
+                throw;
             }
             finally
             {

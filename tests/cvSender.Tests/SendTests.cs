@@ -118,6 +118,21 @@ namespace cvSender.Tests
         }
 
         [Fact]
+        public void FailedSendIsCountedWhenTheLogCannotBeWritten()
+        {
+            using (TestFolder t = new TestFolder())
+            using (new SmtpServer())
+            {
+                File.Delete(Path.Combine("attachments", "cv.pdf"));
+                File.WriteAllText("errorlog", "a file where the log folder goes");
+                cvsend f = t.Open();
+
+                Assert.Equal(new[] { 2, 0 }, SendCV(f));
+                Assert.Equal(2, Get<ArrayList>(f, "alNotSent").Count);
+            }
+        }
+
+        [Fact]
         public void SendReportShowsTheLastSendsAddresses()
         {
             using (TestFolder t = new TestFolder())
