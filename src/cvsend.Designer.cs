@@ -35,14 +35,14 @@ namespace cvSender
             this.cbSkipSent = new System.Windows.Forms.CheckBox();
             this.cbSkipAlreadyContacted = new System.Windows.Forms.CheckBox();
             this.cbLastSubmissionBefore = new System.Windows.Forms.CheckBox();
-            this.lastSubmizzionDate = new System.Windows.Forms.DateTimePicker();
+            this.lastSubmissionDate = new System.Windows.Forms.DateTimePicker();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.cbUseCustom = new System.Windows.Forms.CheckBox();
             this.tbPersonalInfo = new System.Windows.Forms.TextBox();
             this.tbPresentation = new System.Windows.Forms.TextBox();
             this.tbSubject = new System.Windows.Forms.TextBox();
             this.label4 = new System.Windows.Forms.Label();
-            this.cbSendPersonaInfo = new System.Windows.Forms.CheckBox();
+            this.cbSendPersonalInfo = new System.Windows.Forms.CheckBox();
             this.cbSendPresentation = new System.Windows.Forms.CheckBox();
             this.cboxAttachment = new System.Windows.Forms.ComboBox();
             this.label3 = new System.Windows.Forms.Label();
@@ -79,7 +79,7 @@ namespace cvSender
             this.groupBox2.Controls.Add(this.cbSkipSent);
             this.groupBox2.Controls.Add(this.cbSkipAlreadyContacted);
             this.groupBox2.Controls.Add(this.cbLastSubmissionBefore);
-            this.groupBox2.Controls.Add(this.lastSubmizzionDate);
+            this.groupBox2.Controls.Add(this.lastSubmissionDate);
             this.groupBox2.Controls.Add(this.idTipoAzienda);
             this.groupBox2.Location = new System.Drawing.Point(4, 68);
             this.groupBox2.Name = "groupBox2";
@@ -133,12 +133,12 @@ namespace cvSender
             this.cbLastSubmissionBefore.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.cbLastSubmissionBefore.UseVisualStyleBackColor = true;
             // 
-            // lastSubmizzionDate
+            // lastSubmissionDate
             // 
-            this.lastSubmizzionDate.Location = new System.Drawing.Point(6, 85);
-            this.lastSubmizzionDate.Name = "lastSubmizzionDate";
-            this.lastSubmizzionDate.Size = new System.Drawing.Size(200, 20);
-            this.lastSubmizzionDate.TabIndex = 3;
+            this.lastSubmissionDate.Location = new System.Drawing.Point(6, 85);
+            this.lastSubmissionDate.Name = "lastSubmissionDate";
+            this.lastSubmissionDate.Size = new System.Drawing.Size(200, 20);
+            this.lastSubmissionDate.TabIndex = 3;
             // 
             // groupBox1
             // 
@@ -149,7 +149,7 @@ namespace cvSender
             this.groupBox1.Controls.Add(this.tbPresentation);
             this.groupBox1.Controls.Add(this.tbSubject);
             this.groupBox1.Controls.Add(this.label4);
-            this.groupBox1.Controls.Add(this.cbSendPersonaInfo);
+            this.groupBox1.Controls.Add(this.cbSendPersonalInfo);
             this.groupBox1.Controls.Add(this.cbSendPresentation);
             this.groupBox1.Controls.Add(this.cboxAttachment);
             this.groupBox1.Controls.Add(this.label3);
@@ -209,17 +209,17 @@ namespace cvSender
             this.label4.TabIndex = 10;
             this.label4.Text = "Mail Subject";
             // 
-            // cbSendPersonaInfo
+            // cbSendPersonalInfo
             // 
-            this.cbSendPersonaInfo.AutoSize = true;
-            this.cbSendPersonaInfo.Location = new System.Drawing.Point(272, 101);
-            this.cbSendPersonaInfo.Name = "cbSendPersonaInfo";
-            this.cbSendPersonaInfo.Size = new System.Drawing.Size(114, 17);
-            this.cbSendPersonaInfo.TabIndex = 7;
-            this.cbSendPersonaInfo.Text = "Send personal info";
-            this.cbSendPersonaInfo.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.cbSendPersonaInfo.UseVisualStyleBackColor = true;
-            this.cbSendPersonaInfo.CheckedChanged += new System.EventHandler(this.cbSendPersonaInfo_CheckedChanged);
+            this.cbSendPersonalInfo.AutoSize = true;
+            this.cbSendPersonalInfo.Location = new System.Drawing.Point(272, 101);
+            this.cbSendPersonalInfo.Name = "cbSendPersonalInfo";
+            this.cbSendPersonalInfo.Size = new System.Drawing.Size(114, 17);
+            this.cbSendPersonalInfo.TabIndex = 7;
+            this.cbSendPersonalInfo.Text = "Send personal info";
+            this.cbSendPersonalInfo.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.cbSendPersonalInfo.UseVisualStyleBackColor = true;
+            this.cbSendPersonalInfo.CheckedChanged += new System.EventHandler(this.cbSendPersonalInfo_CheckedChanged);
             // 
             // cbSendPresentation
             // 

@@ -21,11 +21,11 @@ namespace cvSender
         private System.Windows.Forms.ComboBox idTipoAzienda;
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.CheckBox cbLastSubmissionBefore;
-        private System.Windows.Forms.DateTimePicker lastSubmizzionDate;
+        private System.Windows.Forms.DateTimePicker lastSubmissionDate;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.ComboBox cboxAttachment;
         private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.CheckBox cbSendPersonaInfo;
+        private System.Windows.Forms.CheckBox cbSendPersonalInfo;
         private System.Windows.Forms.CheckBox cbSendPresentation;
         private System.Data.OleDb.OleDbConnection MyConn;
         private System.Windows.Forms.Button button1;
@@ -147,7 +147,7 @@ namespace cvSender
 
                 this.LoadPresentation();
 
-                this.LoadPersonaInfo();
+                this.LoadPersonalInfo();
 
                 this.LoadAttachments();
 
@@ -235,7 +235,7 @@ namespace cvSender
 
         }
 
-        private void LoadPersonaInfo()
+        private void LoadPersonalInfo()
         {
             //carica info personali
             System.Text.StringBuilder infosb = new System.Text.StringBuilder();
@@ -364,13 +364,13 @@ namespace cvSender
             if (this.cbSkipSent.Checked)
             {
                 this.cbLastSubmissionBefore.Enabled = false;
-                this.lastSubmizzionDate.Enabled = false;
+                this.lastSubmissionDate.Enabled = false;
             }
 
             if (!this.cbSkipSent.Checked)
             {
                 this.cbLastSubmissionBefore.Enabled = true;
-                this.lastSubmizzionDate.Enabled = true;
+                this.lastSubmissionDate.Enabled = true;
             }
 
         }
@@ -409,14 +409,14 @@ namespace cvSender
 
         }
 
-        private void cbSendPersonaInfo_CheckedChanged(object sender, EventArgs e)
+        private void cbSendPersonalInfo_CheckedChanged(object sender, EventArgs e)
         {
-            if (this.cbSendPersonaInfo.Checked)
+            if (this.cbSendPersonalInfo.Checked)
             {
                 this.tbPersonalInfo.Enabled = true;
             }
 
-            if (!this.cbSendPersonaInfo.Checked)
+            if (!this.cbSendPersonalInfo.Checked)
             {
                 this.tbPersonalInfo.Enabled = false;
             }
@@ -468,7 +468,7 @@ namespace cvSender
                     aziendeSB.Append(" AND ( [Aziende].[dataInvioCV] < ? OR [Aziende].[cvInviato] = 0 )");
                     // Only the date part is compared, so a CV sent earlier on the chosen day does
                     // not count as "before" it.
-                    aziendeCommand.Parameters.Add("@dataInvioCV", OleDbType.Date).Value = this.lastSubmizzionDate.Value.Date;
+                    aziendeCommand.Parameters.Add("@dataInvioCV", OleDbType.Date).Value = this.lastSubmissionDate.Value.Date;
                 }
 
                 if (this.cbSkipAlreadyContacted.Checked == true)
@@ -641,7 +641,7 @@ namespace cvSender
                 }
 
                 // se si e' scelto di inviare anche le informazioni personali
-                if (this.cbSendPersonaInfo.Checked == true)
+                if (this.cbSendPersonalInfo.Checked == true)
                     messaggio += this.tbPersonalInfo.Text;
 
                 // invia il messaggio                

@@ -65,7 +65,7 @@ namespace cvSender.Tests
                                    (5, 'Epsilon', 'epsilon@example.org', 1, 0, NULL, 0, 1);");
                 cvsend f = t.Open();
                 Get<ComboBox>(f, "idTipoAzienda").SelectedValue = "1";
-                Get<DateTimePicker>(f, "lastSubmizzionDate").Value = new DateTime(2021, 1, 1, 12, 0, 0);
+                Get<DateTimePicker>(f, "lastSubmissionDate").Value = new DateTime(2021, 1, 1, 12, 0, 0);
                 if (filter != "")
                     Get<CheckBox>(f, filter).CheckState = CheckState.Checked;
 
@@ -76,9 +76,9 @@ namespace cvSender.Tests
         }
 
         [Theory]
-        [InlineData("cbSendPersonaInfo", "Mario Rossi\nVia Roma 1, 00100 Roma (RM)\nTel.:555\nEmail: mario@example.org")]
+        [InlineData("cbSendPersonalInfo", "Mario Rossi\nVia Roma 1, 00100 Roma (RM)\nTel.:555\nEmail: mario@example.org")]
         [InlineData("cbSendPresentation", "Generic letter")]
-        [InlineData("cbSendPresentation cbUseCustom cbSendPersonaInfo", "Dear bank\n\nMario Rossi\nVia Roma 1, 00100 Roma (RM)\nTel.:555\nEmail: mario@example.org")]
+        [InlineData("cbSendPresentation cbUseCustom cbSendPersonalInfo", "Dear bank\n\nMario Rossi\nVia Roma 1, 00100 Roma (RM)\nTel.:555\nEmail: mario@example.org")]
         public void BodyHoldsTheChosenPresentationAndPersonalInfo(string options, string body)
         {
             using (TestFolder t = new TestFolder())

@@ -66,13 +66,13 @@ namespace cvSender.Tests
                 CheckBox skipSent = Get<CheckBox>(f, "cbSkipSent");
                 CheckBox presentation = Get<CheckBox>(f, "cbSendPresentation");
                 CheckBox custom = Get<CheckBox>(f, "cbUseCustom");
-                CheckBox info = Get<CheckBox>(f, "cbSendPersonaInfo");
+                CheckBox info = Get<CheckBox>(f, "cbSendPersonalInfo");
                 TextBox tbPresentation = Get<TextBox>(f, "tbPresentation");
 
                 skipSent.CheckState = CheckState.Checked;
-                Assert.False(Get<CheckBox>(f, "cbLastSubmissionBefore").Enabled || Get<DateTimePicker>(f, "lastSubmizzionDate").Enabled);
+                Assert.False(Get<CheckBox>(f, "cbLastSubmissionBefore").Enabled || Get<DateTimePicker>(f, "lastSubmissionDate").Enabled);
                 skipSent.CheckState = CheckState.Unchecked;
-                Assert.True(Get<CheckBox>(f, "cbLastSubmissionBefore").Enabled && Get<DateTimePicker>(f, "lastSubmizzionDate").Enabled);
+                Assert.True(Get<CheckBox>(f, "cbLastSubmissionBefore").Enabled && Get<DateTimePicker>(f, "lastSubmissionDate").Enabled);
 
                 presentation.CheckState = CheckState.Checked;
                 Assert.True(custom.Enabled && tbPresentation.Enabled);
