@@ -285,8 +285,8 @@ namespace cvSender
 
         private void LoadCategories()
         {
-            System.Data.OleDb.OleDbCommand cmdDegreeType;
-            string strsqlDegreeType;
+            System.Data.OleDb.OleDbCommand cmdCompanyType;
+            string strsqlCompanyType;
 
             
             System.Data.DataTable ntable = new System.Data.DataTable();
@@ -298,24 +298,24 @@ namespace cvSender
             ntable.Columns.Add(new System.Data.DataColumn("TipoAzienda"));
             ntable.Columns["TipoAzienda"].DataType = System.Type.GetType("System.String");
 
-            strsqlDegreeType = "SELECT * FROM TipiAzienda order by TipoAzienda";
-            cmdDegreeType = new OleDbCommand(strsqlDegreeType, MyConn);
+            strsqlCompanyType = "SELECT * FROM TipiAzienda order by TipoAzienda";
+            cmdCompanyType = new OleDbCommand(strsqlCompanyType, MyConn);
 
-            OleDbDataReader DegreeTypeReader = cmdDegreeType.ExecuteReader();
+            OleDbDataReader CompanyTypeReader = cmdCompanyType.ExecuteReader();
             try
             {
-                while (DegreeTypeReader.Read())
+                while (CompanyTypeReader.Read())
                 {
                     System.Data.DataRow nrow = ntable.NewRow();
-                    nrow["idTipoAzienda"] = DegreeTypeReader["idTipoAzienda"].ToString();
-                    nrow["TipoAzienda"] = DegreeTypeReader["TipoAzienda"].ToString();
+                    nrow["idTipoAzienda"] = CompanyTypeReader["idTipoAzienda"].ToString();
+                    nrow["TipoAzienda"] = CompanyTypeReader["TipoAzienda"].ToString();
                     ntable.Rows.Add(nrow);
 
                 }
             }
             finally
             {
-                DegreeTypeReader.Close();
+                CompanyTypeReader.Close();
             }
 
             // The view is kept in a field so the combo's binding source stays reachable after this
@@ -332,28 +332,28 @@ namespace cvSender
             // out of order would make later ExecuteReader calls fail on a closed connection.
             this.MyConn.Open();
 
-            System.Text.StringBuilder persosb = new System.Text.StringBuilder();
-            persosb.Append("SELECT email,smtp from Configurazione");
+            System.Text.StringBuilder paramsb = new System.Text.StringBuilder();
+            paramsb.Append("SELECT email,smtp from Configurazione");
 
-            OleDbCommand persop = new OleDbCommand(persosb.ToString(), MyConn);
+            OleDbCommand paramp = new OleDbCommand(paramsb.ToString(), MyConn);
 
-            OleDbDataReader perso = persop.ExecuteReader();
+            OleDbDataReader paramr = paramp.ExecuteReader();
             try
             {
                 // Only the first configuration row is read. With an empty table both boxes stay
                 // empty and the load handler blocks sending.
-                if (perso.Read())
+                if (paramr.Read())
                 {
 
-                    this.tbSMTP.Text = perso["smtp"].ToString();
-                    this.tbEmail.Text = perso["email"].ToString();
+                    this.tbSMTP.Text = paramr["smtp"].ToString();
+                    this.tbEmail.Text = paramr["email"].ToString();
 
                 }
 
             }
             finally
             {
-                perso.Close();
+                paramr.Close();
             }
         }
 
