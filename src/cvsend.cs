@@ -539,12 +539,6 @@ namespace cvSender
                 }
 
             }
-            catch (Exception)
-            {
-                // A failed connection or company query goes to the caller, which shows it, so no
-                // summary or report follows it.
-                throw;
-            }
             finally
             {
                 myConnection.Close();
